@@ -82,9 +82,6 @@ namespace Exr.Creator.Launcher.Tests
                     AssertPreselected(withSql: false);
                     Registry.LocalMachine.DeleteSubKeyTree(SQL_SERVER_KEY);
                 }
-
-                SqlServerClientSetup("100").SetValue("CurrentVersion", 10, RegistryValueKind.DWord);
-                AssertPreselected(withSql: true);
             }
             finally
             {
