@@ -66,7 +66,10 @@ namespace Exr.Creator.Launcher.View
             var fontName = "Cambria";
             Font font = new Font(fontName, fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
             if (font.Name != fontName)
+            {
+                font.Dispose();
                 font = new Font("Times New Roman", fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
+            }
 
             return font;
         }
@@ -316,13 +319,14 @@ namespace Exr.Creator.Launcher.View
             string installedVer = null;
             try
             {
-                RegistryKey reg;
-                reg = Registry.LocalMachine.OpenSubKey(keyName);
-                if (reg != null)
+                using (RegistryKey reg = Registry.LocalMachine.OpenSubKey(keyName))
                 {
-                    object val = reg.GetValue("CurrentVersion");
-                    if ((val != null) && (val is string))
-                        installedVer = ((string)(val));
+                    if (reg != null)
+                    {
+                        object val = reg.GetValue("CurrentVersion");
+                        if ((val != null) && (val is string))
+                            installedVer = ((string)(val));
+                    }
                 }
             }
             catch (Exception e)
