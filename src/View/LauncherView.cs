@@ -324,8 +324,8 @@ namespace Exr.Creator.Launcher.View
                     if (reg != null)
                     {
                         object val = reg.GetValue("CurrentVersion");
-                        if ((val != null) && (val is string))
-                            installedVer = ((string)(val));
+                        if (val is string)
+                            installedVer = (string)val;
                     }
                 }
             }
