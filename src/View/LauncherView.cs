@@ -286,17 +286,17 @@ namespace Exr.Creator.Launcher.View
             // again.
             get
             {
-                var current = File.Exists(GetInstallerPath(INSTALL)) &&
-                              File.Exists(GetInstallerPath(INSTALL_SQL)) &&
-                              File.Exists(GetPdfPath("AboutEXR.pdf")) &&
-                              File.Exists(GetPdfPath("AboutTALNELIO.pdf")) &&
-                              File.Exists(GetPdfPath("AboutQUARITO.pdf")) &&
-                              File.Exists(GetPdfPath("LauncherHelp.pdf"));
+                var isExtracted = File.Exists(GetInstallerPath(INSTALL)) &&
+                                  File.Exists(GetInstallerPath(INSTALL_SQL)) &&
+                                  File.Exists(GetPdfPath("AboutEXR.pdf")) &&
+                                  File.Exists(GetPdfPath("AboutTALNELIO.pdf")) &&
+                                  File.Exists(GetPdfPath("AboutQUARITO.pdf")) &&
+                                  File.Exists(GetPdfPath("LauncherHelp.pdf"));
 
-                if (!current)
+                if (!isExtracted)
                     MessageBox.Show(this, "Uruchomiłeś instalator ExrCreator.exe bezpośrednio z archiwum.\n\nProsze przed uruchomieniem rozpakuj pobrane archiwum ExrCreator.zip", "EXR Creator :: Instalator", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                return current;
+                return isExtracted;
             }
         }
 
